@@ -303,7 +303,11 @@ namespace ComSystem.Drivers.TALSARIX_HSIO
 			UpDown		=(NumericUpDown)ControlGet("udTimeout");
 			if(UpDown.Text.Length< 4)
 			{
-				uiVal=uint.Parse(UpDown.Text);
+				try{
+					uiVal=uint.Parse(UpDown.Text);
+				}catch{
+					uiVal=uint.MaxValue;	// 数値でない入力は範囲外として元に戻す
+				}
 				if(bSave==true){
 					if(uiVal < 1 || 127 < uiVal){
 						UpDown.Text	=decTimeoutOldVal.ToString();
@@ -320,7 +324,11 @@ namespace ComSystem.Drivers.TALSARIX_HSIO
 			UpDown=(NumericUpDown)ControlGet("udRetry");
 			if(UpDown.Text.Length< 4)
 			{
-				uiVal=uint.Parse(UpDown.Text);
+				try{
+					uiVal=uint.Parse(UpDown.Text);
+				}catch{
+					uiVal=uint.MaxValue;	// 数値でない入力は範囲外として元に戻す
+				}
 				if(bSave==true){
 					if(0>uiVal || 255<uiVal){
 						UpDown.Text=decRetryOldVal.ToString();
@@ -338,7 +346,11 @@ namespace ComSystem.Drivers.TALSARIX_HSIO
 			UpDown=(NumericUpDown)ControlGet("udTxWait");
 			if(UpDown.Text.Length< 4)
 			{
-				uiVal=uint.Parse(UpDown.Text);
+				try{
+					uiVal=uint.Parse(UpDown.Text);
+				}catch{
+					uiVal=uint.MaxValue;	// 数値でない入力は範囲外として元に戻す
+				}
 				if(bSave==true){
 					if(0>uiVal || 255<uiVal){
 						UpDown.Text	=decTxWaitOldVal.ToString();
@@ -624,7 +636,11 @@ namespace ComSystem.Drivers.TALSARIX_HSIO
 				uint			uiVal;
 				if(udStaNo.Text.Length< 3)
 				{
-					uiVal=uint.Parse(udStaNo.Text);
+					try{
+						uiVal=uint.Parse(udStaNo.Text);
+					}catch{
+						uiVal=uint.MaxValue;	// 数値でない入力は範囲外として元に戻す
+					}
 					if(bSave==true){
 						if(0 > uiVal || 31 < uiVal){
 							udStaNo.Text=decStaNoOldVal.ToString();

@@ -89,6 +89,16 @@ namespace ComSystem.Drivers.TALSARIX_HSIO.Tests
 			udTimeout.Text="1000";
 			gui.DoDataExchange(true);
 			Assert.Equal("5",api["[sio],timeout"]);
+			foreach(string text in new string[]{"","x","-1"})
+			{
+				udTimeout.Text=text;
+				gui.ControlGet("udRetry").Text=text;
+				gui.ControlGet("udTxWait").Text=text;
+				gui.DoDataExchange(true);
+				Assert.Equal("5",api["[sio],timeout"]);
+				Assert.Equal("6",api["[sio],retry"]);
+				Assert.Equal("7",api["[sio],txwait"]);
+			}
 		}
 
 		[Fact]
@@ -132,6 +142,9 @@ namespace ComSystem.Drivers.TALSARIX_HSIO.Tests
 			gui.DoDataExchange(true);
 			Assert.Equal("7",api["[node],StaNo"]);
 			gui.ControlGet("udStaNo").Text="100";
+			gui.DoDataExchange(true);
+			Assert.Equal("7",api["[node],StaNo"]);
+			gui.ControlGet("udStaNo").Text="";
 			gui.DoDataExchange(true);
 			Assert.Equal("7",api["[node],StaNo"]);
 		}
