@@ -158,13 +158,11 @@ namespace ComSystem.Drivers.TALSARIX_HSIO
 
 			Control		lbStation = ControlGet("lbStation");
 			Control		udStation = ControlGet("udStation");
-			Control		lbPro     = ControlGet("lbProtocol");
-			Control		cmbPro    = ControlGet("cbProtocol");
 
-			lbPro.Location	= lbStation.Location;
-			cmbPro.Location	= udStation.Location;
+			lbProtocol.Location	= lbStation.Location;
+			cbProtocol.Location	= udStation.Location;
 
-			Point p1 = lbPro.Location;
+			Point p1 = lbProtocol.Location;
 			Point p2 = udStation.Location;
 
 			p1.Y	-= p2.Y;
