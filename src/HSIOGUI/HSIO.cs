@@ -646,10 +646,8 @@ namespace ComSystem.Drivers.TALSARIX_HSIO
 						}
 					}
 				}else{
-					{
-						udStaNo.Text=decStaNoOldVal.ToString();
-						udStaNo.Value=decStaNoOldVal;
-					}
+					udStaNo.Text=decStaNoOldVal.ToString();
+					udStaNo.Value=decStaNoOldVal;
 				}
 				DDX_Text(bSave,udStaNo,string.Format("[node],{0}","StaNo"));
 				decStaNoOldVal = udStaNo.Value;
